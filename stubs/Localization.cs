@@ -1,5 +1,6 @@
 // Stands in for Volo.Abp.Localization: resources read from JSON files of the virtual file system.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -77,6 +78,7 @@ namespace Volo.Abp.Localization
     {
         private readonly AbpLocalizationOptions _localization;
         private readonly AbpVirtualFileSystemOptions _files;
+        private readonly ConcurrentDictionary<Type, JsonElement[]> _json = new();
 
         public JsonStringLocalizerFactory(IOptions<AbpLocalizationOptions> localization, IOptions<AbpVirtualFileSystemOptions> files)
         {
@@ -100,10 +102,11 @@ namespace Volo.Abp.Localization
         public string Find(Type resourceType, string name)
         {
             var resource = _localization.Resources[resourceType];
-            var files = (from provider in _files.FileSets
-                         from path in resource.VirtualPaths
-                         from file in provider.GetDirectoryContents(path)
-                         select JsonDocument.Parse(file.CreateReadStream(), new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip }).RootElement).ToList();
+            var files = _json.GetOrAdd(resourceType, _ => (
+                from provider in _files.FileSets
+                from path in resource.VirtualPaths
+                from file in provider.GetDirectoryContents(path)
+                select JsonDocument.Parse(file.CreateReadStream(), new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip }).RootElement).ToArray());
             foreach (var culture in new[] { CultureInfo.CurrentUICulture.Name, resource.DefaultCulture })
             {
                 foreach (var json in files)
